@@ -1,0 +1,9 @@
+/// <summary>
+/// Shown tabs; Legion here corresponds to Alliance in the internal enum.
+/// </summary>
+public enum LeaderboardCategory
+{
+    League,
+    Global,
+    Legion
+}

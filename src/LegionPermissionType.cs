@@ -1,0 +1,9 @@
+/// <summary>
+/// Order matters when stored as int; AnyoneCanJoin is 0.
+/// </summary>
+public enum LegionPermissionType
+{
+    AnyoneCanJoin,
+    Closed,
+    Permission
+}

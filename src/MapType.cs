@@ -1,0 +1,7 @@
+/// <summary>
+/// Explicit values keep stored map types stable.
+/// </summary>
+public enum MapType
+{
+    Normal = 0, Random = 1
+}
