@@ -1,0 +1,6 @@
+/// <summary>
+/// One message of a GetChatResponse; nothing here reads its fields.
+/// </summary>
+public struct ChatMessage
+{
+}

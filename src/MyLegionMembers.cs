@@ -1,0 +1,6 @@
+/// <summary>
+/// One member of a LegionMembers reply; nothing here reads its fields.
+/// </summary>
+public struct MyLegionMembers
+{
+}
