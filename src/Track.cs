@@ -1,0 +1,7 @@
+/// <summary>
+/// A music track; its value indexes MusicScript's clips.
+/// </summary>
+public enum Track
+{
+    levelUp
+}
