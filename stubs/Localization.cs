@@ -12,7 +12,7 @@ namespace I2.Loc
         private static Dictionary<string, string> terms;
 
         // The English text of the term, or null when the table has no such term.
-        public static string GetTermTranslation(string Term)
+        public static string GetTermTranslation(string term)
         {
             if (terms == null) {
                 terms = File.ReadLines(Path.Combine(AppContext.BaseDirectory, "Terms.tsv"))
@@ -20,7 +20,7 @@ namespace I2.Loc
                     .Select(line => line.Split('\t'))
                     .ToDictionary(columns => columns[0], columns => columns[1]);
             }
-            return terms.TryGetValue(Term, out var translation) ? translation : null;
+            return terms.TryGetValue(term, out var translation) ? translation : null;
         }
     }
 }
