@@ -154,12 +154,8 @@ void PrintRow(string label, GameObject container, ScrollRect scroll)
 
 void RunPopups()
 {
-    string shown = null;
-    for (var frame = 0; frame < 1000; frame++) {
-        scene.rewardPopupObject.SendMessage("Update");
-        var now = scene.popupPanel.activeSelf ? scene.popupText.text + " [" + scene.popupIcon.sprite.name + "]" : null;
-        if (now != null && now != shown) { Console.WriteLine($"  popup: {now}"); }
-        shown = now;
+    foreach (var popup in scene.ShownPopups()) {
+        Console.WriteLine($"  popup: {popup}");
     }
 }
 

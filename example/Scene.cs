@@ -1,15 +1,18 @@
 // Unity's part: the game objects a scene would hold, with the values the scene sets (placeholder
 // art, the legion board colours), filled in as Unity's scene loading would. The game's server data
 // is not here: the program and the tests fill it.
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
 public class Scene
 {
-    public GameObject profileObject, rewardPopupObject, popupPanel, vipScreen;
+    public GameObject profileObject, vipScreen;
     public AudioSource music;
-    public Text popupText;
-    public Image popupIcon;
+
+    private GameObject rewardPopupObject, popupPanel;
+    private Text popupText;
+    private Image popupIcon;
 
     public GameObject levelUpScreen, containerRewards, containerUnlocks;
     public Text subtitle, levelText, rankText;
@@ -173,6 +176,20 @@ public class Scene
             player.masterIcon = Add<Image>("MasterIcon", row);
         }
         return player;
+    }
+
+    // Runs the reward popup's frames; each notification it shows, in order, as "text [icon]".
+    public List<string> ShownPopups()
+    {
+        var shown = new List<string>();
+        string showing = null;
+        for (var frame = 0; frame < 1000; frame++) {
+            rewardPopupObject.SendMessage("Update");
+            var now = popupPanel.activeSelf ? popupText.text + " [" + popupIcon.sprite.name + "]" : null;
+            if (now != null && now != showing) { shown.Add(now); }
+            showing = now;
+        }
+        return shown;
     }
 
     public static GameObject Child(string name, GameObject parent)

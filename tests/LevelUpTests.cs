@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,7 +9,7 @@ public class LevelUpTests
 
     public LevelUpTests()
     {
-        Popups();
+        scene.ShownPopups();
         TitleData.titleDataMaps = new[] {
             new TitleDataMap { name = "desert_outpost", level = 5 },
             new TitleDataMap { name = "old_quarry", level = 6 },
@@ -42,17 +41,6 @@ public class LevelUpTests
             .ToArray();
     }
 
-    List<string> Popups()
-    {
-        var shown = new List<string>();
-        for (var frame = 0; frame < 1000; frame++) {
-            scene.rewardPopupObject.SendMessage("Update");
-            var now = scene.popupPanel.activeSelf ? scene.popupText.text + " | " + scene.popupIcon.sprite.name : null;
-            if (now != null && now != shown.LastOrDefault()) { shown.Add(now); }
-        }
-        return shown;
-    }
-
     [Fact]
     public void LevelUpShowsLevelRewardsAndMaps()
     {
@@ -73,7 +61,7 @@ public class LevelUpTests
         scene.levelUpScreen.SetActive(false);
         Assert.Equal(0, UILevelUp.data.level);
         Assert.False(MyProfile.Instance.queueActionIsActive);
-        Assert.Equal(rewards, Popups());
+        Assert.Equal(new[] { "1,500 Diamonds [diamond icon]", "200 Cash [money icon]", "Full Tank [fuel icon]" }, scene.ShownPopups());
     }
 
     [Fact]
