@@ -2267,9 +2267,8 @@ public class BotNameGenerator
     /// <summary>
     /// Picks a display name and country code for a bot. The code is returned through forcedCC.
     /// Every path assigns forcedCC before returning, which the out parameter requires. The name is
-    /// chosen to differ from every player name currently in BattleManager.battleData, but that
-    /// check runs before the case change, decoration or numbered replacement. The returned string
-    /// can therefore still collide, in a different case, with an existing player.
+    /// chosen to differ from every player name currently in BattleManager.battleData, both as
+    /// drawn and as returned after the case change, decoration or numbered replacement.
     /// </summary>
     public static string GetRandomName (out string forcedCC) {
 
@@ -2385,9 +2384,13 @@ public class BotNameGenerator
             // Above 0.93, about 7% of the time, the chosen name is discarded and replaced by a
             // numbered generic name. Random.Range(0, 9999999) yields 0 to 9999998. The "0000000"
             // format pads it to exactly 7 digits, so 4521 becomes "Player0004521". This
-            // replacement happens after the duplicate check and its case is never changed, so it
-            // is not compared against existing players.
+            // replacement happens after the first duplicate check and its case is never changed.
             toReturn = "Player" + Random.Range (0, 9999999).ToString ("0000000");
+        }
+        // The returned name is checked once more, so that a case change, decoration or numbered
+        // name never gives a player's name. A match starts over, as above.
+        foreach (BattleManager.Player player in BattleManager.battleData.Values) {
+            if (player.name == toReturn) return GetRandomName (out forcedCC);
         }
         return toReturn;
     }   

@@ -51,6 +51,16 @@ public class BotNameTests
 
         Assert.Contains(taken, free);
         Assert.DoesNotContain(taken, redrawn);
+
+        // A player already holds the name in the case that the draw turns its entry to.
+        var entries = typeof(BotNameGenerator).GetFields(BindingFlags.NonPublic | BindingFlags.Static)
+            .SelectMany(f => (string[]) f.GetValue(null)).ToHashSet();
+        Battle();
+        var recased = Enumerable.Range(0, 1000).Select(s => { Random.InitState(s); return (s, name: BotNameGenerator.GetRandomName(out _)); })
+            .First(d => !entries.Contains(d.name) && entries.Any(e => e.ToLower() == d.name));
+        Battle(recased.name);
+        Random.InitState(recased.s);
+        Assert.NotEqual(recased.name, BotNameGenerator.GetRandomName(out _));
     }
 
     [Fact]
