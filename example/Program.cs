@@ -7,7 +7,7 @@ using UnityEngine.UI;
 var scene = Scene.Load();
 var profile = MyProfile.Instance;
 
-// ---------------- J1: bot names ----------------
+// ---------------- Bot names ----------------
 Console.WriteLine("== Bot names (players in the battle: Wolf, Hammer, Sakura) ==");
 BattleManager.battleData[1] = new BattleManager.Player { name = "Wolf" };
 BattleManager.battleData[2] = new BattleManager.Player { name = "Hammer" };
@@ -37,7 +37,7 @@ foreach (var vehicle in new[] { "scout", "hauler", "rampart" }) {
     AssetsDownloader.Instance.vehicleScreenshots[vehicle] = new Texture { name = vehicle + " screenshot" };
 }
 
-// ---------------- J2: level up ----------------
+// ---------------- Level up ----------------
 Console.WriteLine();
 Console.WriteLine("== Level up to 5: 1,500 diamonds, 25,000 cash, fuel; maps for levels 5, 5 and 8 ==");
 UILevelUp.isRankUp = false;
@@ -49,7 +49,7 @@ for (var frame = 1; frame <= 3; frame++) {
     Console.WriteLine($"  frame {frame}: bar {scene.levelFiller.fillAmount:0.00}");
 }
 
-// ---------------- J4: arrows ----------------
+// ---------------- Scroll arrows ----------------
 var screen = UILevelUp.Instance;
 screen.OnClickArrowR_Rewards();
 Console.WriteLine($"  right arrow on rewards: content at x = {scene.scrollRewards.content.anchoredPosition.x}");
@@ -62,7 +62,7 @@ scene.levelUpScreen.SetActive(false);
 Console.WriteLine($"  closed: data level {UILevelUp.data.level}, queue held: {profile.queueActionIsActive}");
 RunPopups();
 
-// ---------------- J3: rank up ----------------
+// ---------------- Rank up ----------------
 Console.WriteLine();
 Console.WriteLine("== Rank up to 3 in tutorial step buyDeliver: 200 diamonds, no cash, no fuel, 30 VIP ==");
 profile.profile.tutorialStep = TutorialStep.buyDeliver;
@@ -77,7 +77,7 @@ profile.gameObject.SendMessage("Update");
 Console.WriteLine($"  closed, a frame later: VIP screen open: {scene.vipScreen.activeSelf}; data rank {UILevelUp.data.rank}");
 RunPopups();
 
-// ---------------- J5: news ----------------
+// ---------------- News ----------------
 Console.WriteLine();
 Console.WriteLine("== News: three slots, two entries ==");
 TitleNews.news.Add(new NewsBody { title = "Winter event", previewText = "Snow maps are back", description = "Play the frozen maps all week." });
@@ -92,7 +92,7 @@ scene.newsScreen.SetActive(true);
 PrintNews();
 scene.newsScreen.SetActive(false);
 
-// ---------------- J6: legion match rows ----------------
+// ---------------- Legion match rows ----------------
 Console.WriteLine();
 Console.WriteLine("== Legion match rows: the master's and a plain one ==");
 scene.masterRow.player.text = "Commander";
@@ -104,7 +104,7 @@ scene.masterRow.ResetHighlight();
 scene.plainRow.ResetHighlight();
 PrintRows("reset");
 
-// ---------------- J7: legion profile tabs ----------------
+// ---------------- Legion profile tabs ----------------
 Console.WriteLine();
 Console.WriteLine("== Legion profile tabs ==");
 foreach (var tab in new[] { LegionProfileCategory.SearchLegion, LegionProfileCategory.Individual }) {
