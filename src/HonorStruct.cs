@@ -1,5 +1,5 @@
 /// <summary>
-/// Holds honor items, even though the file is named after help requests.
+/// Holds honor items.
 /// </summary>
 [System.Serializable]
 public struct HonorStruct
