@@ -50,8 +50,7 @@ public class LevelUpTests
         Assert.Equal(0f, scene.levelFiller.fillAmount);
         Assert.Equal("You reached level 5!", scene.subtitle.text);
         Assert.False(scene.rankIcon.gameObject.activeSelf);
-        var rewards = new[] { "1,500 Diamonds | diamond icon", "200 Cash | money icon", "Full Tank | fuel icon" };
-        Assert.Equal(rewards, Items(scene.scrollRewards));
+        Assert.Equal(new[] { "1,500 Diamonds | diamond icon", "200 Cash | money icon", "Full Tank | fuel icon" }, Items(scene.scrollRewards));
         Assert.Equal(new[] { "Desert Outpost | desert_outpost" }, Items(scene.scrollUnlocks));
         Assert.Equal(("level-up fanfare", true, false), (scene.music.clip.name, scene.music.isPlaying, scene.music.loop));
 
